@@ -107,11 +107,6 @@ namespace UnityEngine
 			get { return gameObject.transform; }
 		}
 
-		public string tag
-		{
-			get { return gameObject.tag; }
-		}
-
 		public T GetComponent<T>() where T : class
 		{
 			return gameObject.GetComponent<T>();
@@ -133,26 +128,17 @@ namespace UnityEngine
 			get { return GetComponent<AudioSource>(); }
 		}
 
-		public Coroutine StartCoroutine(IEnumerator routine)
+		public void StartCoroutine(IEnumerator routine)
 		{
 			var r = new Scene.Routine { body = routine };
 			routines.Add(r);
 			// As in Unity, the coroutine runs at once up to its first yield.
 			Scene.Step(r);
-			return new Coroutine();
 		}
 	}
 
-	public class Coroutine
-	{
-	}
-
-	public class YieldInstruction
-	{
-	}
-
 	/// <summary>Waits for scaled seconds: a time scale of 0 holds it.</summary>
-	public class WaitForSeconds : YieldInstruction
+	public class WaitForSeconds
 	{
 		internal readonly float seconds;
 
@@ -168,7 +154,7 @@ namespace UnityEngine
 		Self
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
@@ -221,11 +207,6 @@ namespace UnityEngine
 		public Vector3 InverseTransformPoint(Vector3 point)
 		{
 			return Quaternion.Inverse(rotation) * (point - position);
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return children.ToList().GetEnumerator();
 		}
 	}
 

@@ -23,7 +23,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None,
 		A,
 		D,
 		S,
@@ -93,8 +92,8 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static bool isPlaying { get; internal set; } = true;
-		public static int loadedLevel { get; private set; }
-		public static string loadedLevelName { get; private set; } = "";
+		public static int loadedLevel { get; internal set; }
+		public static string loadedLevelName { get; internal set; } = "";
 		internal static bool loading;
 
 		/// <summary>Records the level at once; the scene is cleared when the frame ends.</summary>
@@ -124,8 +123,8 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width { get; internal set; } = 1920;
-		public static int height { get; internal set; } = 1080;
+		public static int width { get; } = 1920;
+		public static int height { get; } = 1080;
 	}
 
 	public static class Debug

@@ -16,13 +16,37 @@ public abstract class GameTest
 	/// <summary>Adds the script, with each unset GameObject and GUIStyle field given a new one, as a scene would.</summary>
 	protected static T Build<T>(GameObject on = null) where T : Component, new()
 	{
-		T script = (on ?? new GameObject(typeof(T).Name)).AddComponent<T>();
-		foreach (FieldInfo f in typeof(T).GetFields().Where(f => f.GetValue(script) == null))
+		return Fill((on ?? new GameObject(typeof(T).Name)).AddComponent<T>());
+	}
+
+	protected static T Fill<T>(T script)
+	{
+		foreach (FieldInfo f in script.GetType().GetFields().Where(f => f.GetValue(script) == null))
 		{
 			if (f.FieldType == typeof(GameObject)) f.SetValue(script, new GameObject(f.Name));
 			if (f.FieldType == typeof(GUIStyle)) f.SetValue(script, new GUIStyle());
 		}
 		return script;
+	}
+
+	/// <summary>The player's car as a race scene holds it: named Car, tagged car, with its wheels and gauge.</summary>
+	protected static VehicleControl PlayerCar()
+	{
+		GameObject car = new GameObject("Car");
+		car.tag = "car";
+		car.AddComponent<Rigidbody>();
+		car.AddComponent<Collider>();
+		VehicleControl vc = car.AddComponent<VehicleControl>();
+		vc.FrontLeftWheel = new GameObject("FrontLeftWheel").AddComponent<WheelCollider>();
+		vc.FrontRightWheel = new GameObject("FrontRightWheel").AddComponent<WheelCollider>();
+		vc.GearRatio = new float[] { 4, 2, 1 };
+		Build<VehicleGUI>(car);
+		return vc;
+	}
+
+	protected static void Wheels(VehicleControl car, float rpm)
+	{
+		car.FrontLeftWheel.rpm = car.FrontRightWheel.rpm = rpm;
 	}
 
 	/// <summary>A click at a point given as fractions of the screen.</summary>
