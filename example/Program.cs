@@ -21,10 +21,11 @@ static class Program
 
 		Console.WriteLine("== mainmenu");
 		var home = Add<AudioSource>("homepage").gameObject.AddComponent<homepage>();
-		home.menu = new GameObject("menu"); home.help2 = new GameObject("help2"); home.helpback = new GameObject("helpback");
-		home.playback = new GameObject("playback"); home.upg = new GameObject("upg"); home.soundless = new GameObject("soundless");
-		home.sounds = new GameObject("sounds"); home.help3 = new GameObject("help3");
-		Add<payinit>("payinit"); Add<purchase>("purchase"); Add<disable>("disable"); Add<playerprefs>("playerprefs");
+		Host.Fill(home);
+		Add<payinit>("payinit");
+		Add<purchase>("purchase");
+		Add<disable>("disable");
+		Add<playerprefs>("playerprefs");
 		Host.Frame();
 		Console.WriteLine("music playing: " + home.audio.isPlaying + ", sounds icon shown: " + home.sounds.activeSelf);
 		home.play();
@@ -34,7 +35,9 @@ static class Program
 		var cars = Host.Objects("car", 25);
 		cars.Skip(1).ToList().ForEach(c => c.SetActive(false));
 		var chg = Add<change>("change");
-		chg.gods = cars.ToArray(); chg.max = 24; chg.ul = new GameObject("ul"); chg.sel = new GameObject("sel");
+		chg.gods = cars.ToArray();
+		chg.max = 24;
+		Host.Fill(chg);
 		var sc = Add<selectcar>("selectcar");
 		Host.Wire(sc, "car", cars);
 		Host.Frame();
@@ -47,10 +50,12 @@ static class Program
 		sc.select();
 		Host.Frame();
 
+		// The level select scene holds no script of the game's: the host loads level 3 as its button would.
 		Console.WriteLine("== " + Application.loadedLevelName + ": level 3 chosen");
 		Application.LoadLevel("level3");
 		Host.Frame();
-		var targets = Host.Objects("Car", 25).Select(o => { o.name = "Car"; return o; }).ToList();
+		// The 25 cars the camera can follow are all named Car; the one "car1" names stays active.
+		var targets = Enumerable.Range(1, 25).Select(i => new GameObject("Car")).ToList();
 		GameObject player = targets[0];
 		player.tag = "car";
 		var body = player.AddComponent<Rigidbody>();
@@ -68,18 +73,26 @@ static class Program
 		timer.text = new GameObject("text");
 		Host.Wire(timer, "sprite", Host.Objects("sprite", 6));
 		var wa1 = Add<checkwa1>("checkwa1");
-		wa1.cw1 = Add<checkwa2>("checkwa2"); wa1.cw2 = Add<checkwa3>("checkwa3"); wa1.cw3 = Add<checkwa4>("checkwa4");
+		wa1.cw1 = Add<checkwa2>("checkwa2");
+		wa1.cw2 = Add<checkwa3>("checkwa3");
+		wa1.cw3 = Add<checkwa4>("checkwa4");
 		var lap = player.AddComponent<level3lap>();
 		lap.r1 = Add<Rank2>("Rank2");
 		lap.r1.ranking = 1;
-		lap.m1 = wa1; lap.m2 = wa1.cw1; lap.m3 = wa1.cw2; lap.m4 = wa1.cw3;
-		lap.gameover = new GameObject("gameover"); lap.gameover.SetActive(false);
-		lap.canvas = new GameObject("canvas"); lap.canvas.SetActive(false);
-		lap.pause = new GameObject("pause"); lap.ai1 = new GameObject("ai1"); lap.ai2 = new GameObject("ai2"); lap.gui = new GameObject("gui");
+		lap.m1 = wa1;
+		lap.m2 = wa1.cw1;
+		lap.m3 = wa1.cw2;
+		lap.m4 = wa1.cw3;
+		Host.Fill(lap);
+		lap.gameover.SetActive(false);
+		lap.canvas.SetActive(false);
 
-		var track = new GameObject("waypoints");
-		var loop = new[] { new Vector3(0, 0, 0), new Vector3(100, 0, 0), new Vector3(100, 0, 100), new Vector3(0, 0, 100) }
-			.Select(p => { var w = new GameObject("waypoint").transform; w.position = p; w.parent = track.transform; return w; }).ToList();
+		var loop = new List<Transform>();
+		foreach (var corner in new[] { new Vector3(0, 0, 0), new Vector3(100, 0, 0), new Vector3(100, 0, 100), new Vector3(0, 0, 100) })
+		{
+			loop.Add(new GameObject("waypoint").transform);
+			loop[loop.Count - 1].position = corner;
+		}
 		var cpu = new[] { "Sun Black", "Vice Red", "Ai Blue", "Tsunami Green" }.Select((name, i) =>
 		{
 			var driver = Add<AIDriver>(name);

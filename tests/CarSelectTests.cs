@@ -134,7 +134,7 @@ public class CarSelectTests : GameTest
 	static bool PanelShowsBuy(int n)
 	{
 		GameObject panel = new GameObject("info" + n);
-		object script = Fill(typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(Type.GetType("info" + n + ", Game")).Invoke(panel, null));
+		object script = Host.Fill(typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(Type.GetType("info" + n + ", Game")).Invoke(panel, null));
 		GameObject ul = (GameObject)script.GetType().GetField("ul").GetValue(script);
 		GUIStyle buy = (GUIStyle)script.GetType().GetField("buy").GetValue(script);
 		Host.Frame();

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -16,17 +15,7 @@ public abstract class GameTest
 	/// <summary>Adds the script, with each unset GameObject and GUIStyle field given a new one, as a scene would.</summary>
 	protected static T Build<T>(GameObject on = null) where T : Component, new()
 	{
-		return Fill((on ?? new GameObject(typeof(T).Name)).AddComponent<T>());
-	}
-
-	protected static T Fill<T>(T script)
-	{
-		foreach (FieldInfo f in script.GetType().GetFields().Where(f => f.GetValue(script) == null))
-		{
-			if (f.FieldType == typeof(GameObject)) f.SetValue(script, new GameObject(f.Name));
-			if (f.FieldType == typeof(GUIStyle)) f.SetValue(script, new GUIStyle());
-		}
-		return script;
+		return Host.Fill((on ?? new GameObject(typeof(T).Name)).AddComponent<T>());
 	}
 
 	/// <summary>The player's car as a race scene holds it: named Car, tagged car, with its wheels and gauge.</summary>
