@@ -86,7 +86,7 @@ namespace UnityEngine
 
 		public Component[] GetComponentsInChildren(Type type)
 		{
-			return components.Where(type.IsInstanceOfType).Concat(transform.children.SelectMany(c => c.gameObject.GetComponentsInChildren(type))).ToArray();
+			return activeInHierarchy ? components.Where(type.IsInstanceOfType).Concat(transform.children.SelectMany(c => c.gameObject.GetComponentsInChildren(type))).ToArray() : new Component[0];
 		}
 
 		public void SendMessage(string methodName, object value)

@@ -190,11 +190,13 @@ public class CarSelectTests : GameTest
 		mc.FrontLeft = mc.FrontRight = mc.RearLeft = mc.RearRight = new GameObject().transform;
 		mc.GearRatio = new float[] { 4, 2, 1 };
 		mc.waypointContainer = new GameObject("waypoints");
-		foreach (Vector3 p in new[] { new Vector3(0, 0, 10), new Vector3(100, 0, 100) })
+		foreach (Vector3 p in new[] { new Vector3(0, 0, 10), new Vector3(-100, 0, 100), new Vector3(100, 0, 100) })
 		{
 			Transform w = new GameObject("waypoint").transform;
 			w.position = p;
 			w.parent = mc.waypointContainer.transform;
+			// The waypoint on the left is switched off, so the car passes over it.
+			w.gameObject.SetActive(p.x >= 0);
 		}
 		Host.Frame();
 		Assert.Equal(150, mc.FrontLeftWheel.motorTorque, 3);
