@@ -161,6 +161,11 @@ public class CarSelectTests : GameTest
 		Assert.Equal(10, sw.player.eulerAngles.y, 3);
 		Host.Frame(0.1f);
 		Assert.Equal(13, sw.player.eulerAngles.y, 3);
+		// The follow-on spin stops once its 5 s have passed.
+		Host.Frames(60, 0.1f);
+		float y = sw.player.eulerAngles.y;
+		Host.Frame(0.1f);
+		Assert.Equal(y, sw.player.eulerAngles.y, 3);
 	}
 
 	[Fact]

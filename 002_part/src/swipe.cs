@@ -25,6 +25,7 @@ public class swipe : MonoBehaviour
 	{
 		// After a swipe, the object keeps turning at swr degrees per second while time1 stays
 		// below the armed limit.
+		time1 += Time.deltaTime;
 		if (time1 < starttime)
 		{
 			player.transform.Rotate(0f, (float)swr * Time.deltaTime, 0f, Space.Self);
