@@ -256,6 +256,7 @@ namespace UnityEngine
 	{
 	}
 
+	[AttributeUsage(AttributeTargets.Class)]
 	public class AddComponentMenu : Attribute
 	{
 		public AddComponentMenu(string menuName)

@@ -24,6 +24,7 @@ public class LapSystem : MonoBehaviour
 	public GUIStyle reset;
 
 	public bool flag = true;
+	bool righting;
 	void Start ()
 	{	
 		if(SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
@@ -40,11 +41,11 @@ public class LapSystem : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Euler z runs 0 to 360, so this catches a roll of 175 to 180 degrees; each frame spent in
-		// that band starts another delayed righting.
+		// Euler z runs 0 to 360, so this catches a roll of 175 to 180 degrees; one delayed righting
+		// runs at a time.
 		if(transform.rotation.eulerAngles.z > 175.0)
 		{
-			if(transform.rotation.eulerAngles.z < 180.0)
+			if(transform.rotation.eulerAngles.z < 180.0 && !righting)
 			StartCoroutine (ruko());
 		}
 		// setCheckpoint clears flags 2 and 3, so this holds only after passing checkpoint 1, then
@@ -115,9 +116,11 @@ public class LapSystem : MonoBehaviour
 	/// </summary>
 	IEnumerator ruko()
 	{
+		righting = true;
 		yield return new WaitForSeconds(3);
 		Vector3 rotationVector = transform.rotation.eulerAngles;
 		rotationVector.z = 0;
 		transform.rotation = Quaternion.Euler(rotationVector);
+		righting = false;
 	}
 }

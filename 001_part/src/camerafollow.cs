@@ -6,6 +6,7 @@ using UnityEngine.Plugin;
 /// the car once from the stored "car1" value. Update then follows every target that is active in
 /// the hierarchy, so the choice made in Awake decides which car is followed.
 /// </summary>
+[AddComponentMenu("Camera-Control/camera follow")]
 public class camerafollow : MonoBehaviour {
 
 	/// <summary>
@@ -64,7 +65,6 @@ public class camerafollow : MonoBehaviour {
 	/// </summary>
 	public float rotationDamping = 3.0f;
 	
-	[AddComponentMenu("Camera-Control/camera follow")]
 	void  Awake () 
 	{
 		// Awake runs once before the first Update, so the visible car is settled before the camera

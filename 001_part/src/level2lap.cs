@@ -13,6 +13,7 @@ public class level2lap : MonoBehaviour
 	public check4 c4;
 	public check5 c5;
 	public bool flg=true;
+	bool righting;
 	public GUIStyle reset;
 	public GUISkin skin1;
 	public GUISkin skin3;
@@ -39,11 +40,11 @@ public class level2lap : MonoBehaviour
 	
 	void Update () 
 	{
-		// Euler z is in 0 to 360, so this fires only while the roll is between 175 and 180. A new
-		// coroutine starts every frame in that band.
+		// Euler z is in 0 to 360, so this fires only while the roll is between 175 and 180. One
+		// coroutine runs at a time.
 		if(transform.rotation.eulerAngles.z>175)
 		{
-			if(transform.rotation.eulerAngles.z <180)
+			if(transform.rotation.eulerAngles.z <180 && !righting)
 			{
 				StartCoroutine(ruko());
 				
@@ -114,9 +115,11 @@ public class level2lap : MonoBehaviour
 	/// </summary>
 	IEnumerator ruko()
 	{
+	righting = true;
 	yield return new WaitForSeconds(3.0f);
 	Vector3 rotationVector = transform.rotation.eulerAngles;
     rotationVector.z = 0;
     transform.rotation = Quaternion.Euler(rotationVector);
+	righting = false;
 	}
 }

@@ -11,6 +11,7 @@ public class level3lap : MonoBehaviour
 	public checkwa3 m3;
 	public checkwa4 m4;
 	public bool yft=true;
+	bool righting;
 	public GUIStyle reset;
 	public GUISkin skin1;
 	public GUISkin skin3;
@@ -37,11 +38,10 @@ public class level3lap : MonoBehaviour
 	
 	void Update () 
 	{
-		// Fires only while the roll is between 175 and 180, starting a coroutine every frame in
-		// that band.
+		// Fires only while the roll is between 175 and 180, starting one coroutine at a time.
 		if(transform.rotation.eulerAngles.z>175)
 		{
-			if(transform.rotation.eulerAngles.z <180)
+			if(transform.rotation.eulerAngles.z <180 && !righting)
 			{
 				StartCoroutine(ruko());
 				
@@ -109,9 +109,11 @@ public class level3lap : MonoBehaviour
 	/// </summary>
 	IEnumerator ruko()
 	{
+	righting = true;
 	yield return new WaitForSeconds(3.0f);
 	Vector3 rotationVector = transform.rotation.eulerAngles;
     rotationVector.z = 0;
     transform.rotation = Quaternion.Euler(rotationVector);
+	righting = false;
 	}
 }

@@ -6,6 +6,7 @@ using System.Collections;
 /// </summary>
 public class respawnplayer : MonoBehaviour {
 	public GUIStyle reset;
+	bool righting;
 	// Use this for initialization
 	void Start () {
 	
@@ -14,7 +15,7 @@ public class respawnplayer : MonoBehaviour {
 	void Update ()
 	{
 		// A roll between 175 and 180 degrees counts as upside down.
-		if(transform.rotation.eulerAngles.z>175 && transform.rotation.eulerAngles.z<180)
+		if(transform.rotation.eulerAngles.z>175 && transform.rotation.eulerAngles.z<180 && !righting)
 		{
 			StartCoroutine(ruko());
 	    }
@@ -29,10 +30,12 @@ public class respawnplayer : MonoBehaviour {
 	}
 	IEnumerator ruko()
 	{
+		righting = true;
 		yield return new WaitForSeconds (3.0f);
 		// Only z is cleared; x and y keep their current values.
 		Vector3 rotationVector = transform.rotation.eulerAngles;
 		rotationVector.z = 0;
 		transform.rotation = Quaternion.Euler (rotationVector);
+		righting = false;
 	}
 }

@@ -24,8 +24,8 @@ public class swipe3 : MonoBehaviour {
 	void Update () {
 
 	
-		// This file never advances time1, so once a key sets a limit the spin continues every
-		// frame.
+		// time1 counts the seconds since a key set a limit, so the spin stops once it is reached.
+		time1 += Time.deltaTime;
 		if (time1<starttime) {
 
 			// Rotation scales by Time.deltaTime so the speed is in degrees per second, for example
