@@ -1,7 +1,6 @@
-// Stand-in for the Unity engine's services (UnityEngine): time, input, saved prefs, levels, the screen,
-// the log, gizmos and the immediate-mode GUI. Nothing is drawn: the GUI records what each OnGUI
-// draws (Host.drawn) and the log keeps each line it prints (Host.log). UnityEngine.Plugin stands in
-// for the device and prefs plug-in.
+// Stand-in for the Unity engine's services (UnityEngine): time, input, saved prefs, levels, the device
+// model, the screen, the log, gizmos and the immediate-mode GUI. Nothing is drawn: the GUI records
+// what each OnGUI draws (Host.drawn) and the log keeps each line it prints (Host.log).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -119,6 +118,12 @@ namespace UnityEngine
 		{
 			Debug.Log("OpenURL " + url);
 		}
+	}
+
+	/// <summary>The model of the device the game runs on, which the host sets.</summary>
+	public static class SystemInfo
+	{
+		public static string deviceModel { get; internal set; } = "";
 	}
 
 	public static class Screen
@@ -251,24 +256,6 @@ namespace UnityEngine
 			var p = new System.Numerics.Vector3(pivotPoint.x, pivotPoint.y, 0);
 			var turn = System.Numerics.Matrix4x4.CreateTranslation(-p) * System.Numerics.Matrix4x4.CreateRotationZ(angle * Mathf.Deg2Rad) * System.Numerics.Matrix4x4.CreateTranslation(p);
 			GUI.matrix = new Matrix4x4 { m = turn } * GUI.matrix;
-		}
-	}
-}
-
-namespace UnityEngine.Plugin
-{
-	/// <summary>The device plug-in: the model of the device the game runs on, which the host sets.</summary>
-	public static class SystemInfo
-	{
-		public static string deviceModel { get; internal set; } = "";
-	}
-
-	/// <summary>The prefs plug-in: reads back what PlayerPrefs saved.</summary>
-	public static class Prefs
-	{
-		public static int GetInt(string key)
-		{
-			return PlayerPrefs.GetInt(key);
 		}
 	}
 }

@@ -1,7 +1,5 @@
 using UnityEngine;
 using ChartboostSDK;
-using SystemInfo = UnityEngine.Plugin.SystemInfo;
-using Prefs = UnityEngine.Plugin.Prefs;
 
 public class PauseMenu4 : MonoBehaviour 
 {
@@ -90,7 +88,7 @@ public class PauseMenu4 : MonoBehaviour
 			{
 				// The ad is skipped when any of these stored values is 1. Otherwise an
 				// interstitial is requested before loading the menu.
-				if(PlayerPrefs.GetInt("level")==1 || Prefs.GetInt("car25")==1 || Prefs.GetInt("car30") ==1||Prefs.GetInt("ad")==1)
+				if(PlayerPrefs.GetInt("level")==1 || PlayerPrefs.GetInt("car25")==1 || PlayerPrefs.GetInt("car30") ==1||PlayerPrefs.GetInt("ad")==1)
 				{
 					Time.timeScale=1;
 					Application.LoadLevel("mainmenu");

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SystemInfo = UnityEngine.Plugin.SystemInfo;
 
 public class VehicleGUI : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Plugin;
 
 /// <summary>
 /// Camera rig that shows one of 25 car objects and trails whichever of them is active. Awake picks
@@ -72,7 +71,7 @@ public class camerafollow : MonoBehaviour {
 		// 24. Any other value, including 0, matches no branch and leaves every target in whatever
 		// active state the scene gave it. The key is read again for each else-if test until one
 		// matches, so a value of 25 reads it 25 times.
-		if(Prefs.GetInt("car1") == 1){
+		if(PlayerPrefs.GetInt("car1") == 1){
 			Debug.Log("FIRST");
 				// SetActiveRecursively switches the object together with its children, so the
 				// whole car hierarchy is shown or hidden as one.
@@ -103,7 +102,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 2){
+		else if(PlayerPrefs.GetInt("car1") == 2){
 			// Value 2 keeps only target2 active, so only its block in Update moves the camera.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(true);
@@ -132,7 +131,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 3){
+		else if(PlayerPrefs.GetInt("car1") == 3){
 			// Value 3 keeps only target3 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -161,7 +160,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 4){
+		else if(PlayerPrefs.GetInt("car1") == 4){
 			// Value 4 keeps only target4 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -190,7 +189,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 5){
+		else if(PlayerPrefs.GetInt("car1") == 5){
 			// Value 5 keeps only target5 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -219,7 +218,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 6){
+		else if(PlayerPrefs.GetInt("car1") == 6){
 			// Value 6 keeps only target6 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -248,7 +247,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 7){
+		else if(PlayerPrefs.GetInt("car1") == 7){
 			// Value 7 keeps only target7 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -277,7 +276,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 8){
+		else if(PlayerPrefs.GetInt("car1") == 8){
 			// Value 8 keeps only target8 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -306,7 +305,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 9){
+		else if(PlayerPrefs.GetInt("car1") == 9){
 			// Value 9 keeps only target9 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -335,7 +334,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 10){
+		else if(PlayerPrefs.GetInt("car1") == 10){
 			// Value 10 keeps only target10 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -364,7 +363,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 11){
+		else if(PlayerPrefs.GetInt("car1") == 11){
 			// Value 11 keeps only target11 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -393,7 +392,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 12){
+		else if(PlayerPrefs.GetInt("car1") == 12){
 			// Value 12 keeps only target12 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -422,7 +421,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 13){
+		else if(PlayerPrefs.GetInt("car1") == 13){
 			// Value 13 keeps only target13 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -451,7 +450,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 14){
+		else if(PlayerPrefs.GetInt("car1") == 14){
 			// Value 14 keeps only target14 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -480,7 +479,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 15){
+		else if(PlayerPrefs.GetInt("car1") == 15){
 			// Value 15 keeps only target15 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -509,7 +508,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 16){
+		else if(PlayerPrefs.GetInt("car1") == 16){
 			// Value 16 keeps only target16 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -538,7 +537,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 17){
+		else if(PlayerPrefs.GetInt("car1") == 17){
 			// Value 17 keeps only target17 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -567,7 +566,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 18){
+		else if(PlayerPrefs.GetInt("car1") == 18){
 			// Value 18 keeps only target18 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -596,7 +595,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 19){
+		else if(PlayerPrefs.GetInt("car1") == 19){
 			// Value 19 keeps only target19 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -625,7 +624,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 20){
+		else if(PlayerPrefs.GetInt("car1") == 20){
 			// Value 20 keeps only target20 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -654,7 +653,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 21){
+		else if(PlayerPrefs.GetInt("car1") == 21){
 			// Value 21 keeps only target21 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -683,7 +682,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 22){
+		else if(PlayerPrefs.GetInt("car1") == 22){
 			// Value 22 keeps only target22 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -712,7 +711,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 23){
+		else if(PlayerPrefs.GetInt("car1") == 23){
 			// Value 23 keeps only target23 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -741,7 +740,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 24){
+		else if(PlayerPrefs.GetInt("car1") == 24){
 			// Value 24 keeps only target24 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);
@@ -770,7 +769,7 @@ public class camerafollow : MonoBehaviour {
 				target25.SetActiveRecursively(false);
 		}
 		
-		else if(Prefs.GetInt("car1") == 25){
+		else if(PlayerPrefs.GetInt("car1") == 25){
 			// Value 25, the highest handled, keeps only target25 active.
 			target1.SetActiveRecursively(false);
 				target2.SetActiveRecursively(false);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Plugin;
 using UnityEngine.EventSystems;
 
 public class change : MonoBehaviour 
@@ -22,7 +21,7 @@ public class change : MonoBehaviour
 	void Update () 
 	{
 		// Checked every frame, so ul hides as soon as either car is owned.
-		if (Prefs.GetInt("car25") == 1 || Prefs.GetInt("car30") == 1) 
+		if (PlayerPrefs.GetInt("car25") == 1 || PlayerPrefs.GetInt("car30") == 1) 
 		{
 			ul.SetActive(false);
 		}
@@ -71,7 +70,7 @@ public class change : MonoBehaviour
 	{
 		Unibiller.initiatePurchase(Unibiller.AllNonConsumablePurchasableItems[24],string.Empty);
 
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 			
 		{
 			EventSystem.current.SetSelectedGameObject (sel);

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.Plugin;
 
 
 public class homepage : MonoBehaviour {
@@ -36,7 +35,7 @@ public class homepage : MonoBehaviour {
 		}
 		// help3 stays visible only on the two listed device models; the comparison is exact and
 		// case-sensitive.
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 			
 		{
 		}
@@ -80,7 +79,7 @@ public class homepage : MonoBehaviour {
 		// Index 25 here and index 24 in change.unlock depend on the order of the purchasable list.
 		Unibiller.initiatePurchase(Unibiller.AllNonConsumablePurchasableItems[25],string.Empty);
 
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 			
 		{
 			EventSystem.current.SetSelectedGameObject (playback);
@@ -91,7 +90,7 @@ public class homepage : MonoBehaviour {
 	{
 		Unibiller.restoreTransactions ();
 		
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 			
 		{
 			EventSystem.current.SetSelectedGameObject (playback);
@@ -115,7 +114,7 @@ public class homepage : MonoBehaviour {
 		help2.SetActive (true);
 
 		
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 			
 		{
 			EventSystem.current.SetSelectedGameObject (helpback);
@@ -128,7 +127,7 @@ public class homepage : MonoBehaviour {
 
 		help2.SetActive (false);
 
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 			
 		{
 			EventSystem.current.SetSelectedGameObject (playback);
@@ -147,7 +146,7 @@ public class homepage : MonoBehaviour {
 		PlayerPrefs.Save();
 
 		
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 		{
 			EventSystem.current.SetSelectedGameObject(playback); 
 		} 
@@ -165,7 +164,7 @@ public class homepage : MonoBehaviour {
 		PlayerPrefs.Save();
 
 		
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 		{ 
 			EventSystem.current.SetSelectedGameObject(playback);
 		}
@@ -174,7 +173,7 @@ public class homepage : MonoBehaviour {
 	void OnGUI()
 	{
 		// Social buttons are drawn only on devices other than the listed models.
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 		{
 		}
 		else

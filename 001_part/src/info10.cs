@@ -29,7 +29,7 @@ public class info10 : MonoBehaviour {
 
 		// Owning this car's key or the car25 pack counts; only a stored value of exactly 1 means
 		// owned.
-		if (UnityEngine.Plugin.Prefs.GetInt ("car13") == 1||UnityEngine.Plugin.Prefs.GetInt ("car25") == 1) {
+		if (PlayerPrefs.GetInt ("car13") == 1||PlayerPrefs.GetInt ("car25") == 1) {
 
 
 			GUI.Button (new Rect (Screen.width * 0.77f, Screen.height * 0.72f, Screen.width * 0.2f, Screen.height * 0.1f), "", buy);

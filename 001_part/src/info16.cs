@@ -34,7 +34,7 @@ public class info16 : MonoBehaviour {
 		
 		// Either key at exactly 1 unlocks; any other stored value shows the lock icon and the
 		// unlock panel.
-		if (UnityEngine.Plugin.Prefs.GetInt ("car19") == 1||UnityEngine.Plugin.Prefs.GetInt ("car25") == 1) {
+		if (PlayerPrefs.GetInt ("car19") == 1||PlayerPrefs.GetInt ("car25") == 1) {
 		
 			
 			GUI.Button (new Rect (Screen.width * 0.77f, Screen.height * 0.72f, Screen.width * 0.2f, Screen.height * 0.1f), "", buy);

@@ -32,7 +32,7 @@ public class info2 : MonoBehaviour {
 
 
 		// Either key at exactly 1 unlocks; otherwise the lock icon and unlock panel show.
-		if (UnityEngine.Plugin.Prefs.GetInt ("car5") == 1||UnityEngine.Plugin.Prefs.GetInt ("car25") == 1) {
+		if (PlayerPrefs.GetInt ("car5") == 1||PlayerPrefs.GetInt ("car25") == 1) {
 
 
 			GUI.Button (new Rect (Screen.width * 0.77f, Screen.height * 0.72f, Screen.width * 0.2f, Screen.height * 0.1f), "", buy);

@@ -17,7 +17,7 @@ public class info24 : MonoBehaviour {
 
 		// Only a stored value of exactly 1 counts as owned; "car25" unlocks every car, so it alone
 		// also unlocks this panel.
-		if (UnityEngine.Plugin.Prefs.GetInt("car3")==1 || UnityEngine.Plugin.Prefs.GetInt("car25")==1)
+		if (PlayerPrefs.GetInt("car3")==1 || PlayerPrefs.GetInt("car25")==1)
 		{
 			GUI.Button(new Rect(Screen.width*0.77f,Screen.height*0.72f,Screen.width*0.2f,Screen.height*0.1f),string.Empty, buy);
 			// Checked on every OnGUI call, so ul follows the keys.

@@ -17,7 +17,7 @@ public class info5 : MonoBehaviour {
 		
 		// Either "car8" or the all-cars "car25" at exactly 1 unlocks this panel; any other value
 		// shows the lock.
-		if (UnityEngine.Plugin.Prefs.GetInt("car8")==1 || UnityEngine.Plugin.Prefs.GetInt("car25")==1)
+		if (PlayerPrefs.GetInt("car8")==1 || PlayerPrefs.GetInt("car25")==1)
 		{
 			// At 1920x1080 this button spans about x 1478 to 1862 and y 778 to 886.
 			GUI.Button(new Rect(Screen.width*0.77f,Screen.height*0.72f,Screen.width*0.2f,Screen.height*0.1f),string.Empty, buy);

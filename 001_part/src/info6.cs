@@ -17,7 +17,7 @@ public class info6 : MonoBehaviour {
 		
 		// Either "car9" or the all-cars "car25" at exactly 1 unlocks this panel; any other value
 		// shows the lock.
-		if (UnityEngine.Plugin.Prefs.GetInt("car9")==1 || UnityEngine.Plugin.Prefs.GetInt("car25")==1)
+		if (PlayerPrefs.GetInt("car9")==1 || PlayerPrefs.GetInt("car25")==1)
 		{
 			GUI.Button(new Rect(Screen.width*0.77f,Screen.height*0.72f,Screen.width*0.2f,Screen.height*0.1f),string.Empty, buy);
 			// Set on every OnGUI call, so ul follows the keys.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using SystemInfo = UnityEngine.Plugin.SystemInfo;
 
 public class level3lap : MonoBehaviour 
 {

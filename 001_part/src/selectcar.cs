@@ -1,5 +1,4 @@
 using UnityEngine;
-using Prefs = UnityEngine.Plugin.Prefs;
 
 /// <summary>
 /// Handler for the car menu's select button; the car shown is whichever carN object is currently
@@ -42,7 +41,7 @@ public class selectcar : MonoBehaviour {
 
 			// A car counts as owned when the key one below its own number is 1 or when "car25" is
 			// 1, so the car2 object reads "car0" and "car25" unlocks every car.
-			if (Prefs.GetInt ("car0") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car0") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 				Debug.Log("Clicked");
@@ -71,7 +70,7 @@ public class selectcar : MonoBehaviour {
 		if (car3.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car2") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car2") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 		
 				Debug.Log("Clicked");
@@ -93,7 +92,7 @@ public class selectcar : MonoBehaviour {
 		if (car4.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car3") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car3") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 	
 
@@ -116,7 +115,7 @@ public class selectcar : MonoBehaviour {
 		if (car5.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car4") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car4") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 			
 				
@@ -138,7 +137,7 @@ public class selectcar : MonoBehaviour {
 		if (car6.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car5") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car5") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 
@@ -160,7 +159,7 @@ public class selectcar : MonoBehaviour {
 		if (car7.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car6") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car6") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 		
 
@@ -182,7 +181,7 @@ public class selectcar : MonoBehaviour {
 		if (car8.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car7") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car7") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 	
 
@@ -204,7 +203,7 @@ public class selectcar : MonoBehaviour {
 		if (car9.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car8") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car8") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 				
@@ -225,7 +224,7 @@ public class selectcar : MonoBehaviour {
 		if (car10.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car9") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car9") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 	
 
@@ -247,7 +246,7 @@ public class selectcar : MonoBehaviour {
 		if (car11.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car10") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car10") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 			
 				
@@ -269,7 +268,7 @@ public class selectcar : MonoBehaviour {
 		if (car12.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car11") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car11") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 	
 
@@ -291,7 +290,7 @@ public class selectcar : MonoBehaviour {
 		if (car13.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car12") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car12") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 
@@ -315,7 +314,7 @@ public class selectcar : MonoBehaviour {
 		if (car14.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car13") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car13") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 
@@ -338,7 +337,7 @@ public class selectcar : MonoBehaviour {
 		if (car15.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car14") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car14") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 
@@ -361,7 +360,7 @@ public class selectcar : MonoBehaviour {
 		if (car16.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car15") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car15") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 				
@@ -382,7 +381,7 @@ public class selectcar : MonoBehaviour {
 		if (car17.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car16") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car16") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 	
 
@@ -404,7 +403,7 @@ public class selectcar : MonoBehaviour {
 		if (car18.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car17") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car17") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 				
@@ -425,7 +424,7 @@ public class selectcar : MonoBehaviour {
 		if (car19.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car18") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car18") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 
@@ -448,7 +447,7 @@ public class selectcar : MonoBehaviour {
 		if (car20.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car19") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car19") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 	
 
@@ -470,7 +469,7 @@ public class selectcar : MonoBehaviour {
 		if (car21.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car20") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car20") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 			
 				
@@ -491,7 +490,7 @@ public class selectcar : MonoBehaviour {
 		if (car22.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car21") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car21") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 				
 
@@ -513,7 +512,7 @@ public class selectcar : MonoBehaviour {
 		if (car23.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car22") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car22") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 				
@@ -534,7 +533,7 @@ public class selectcar : MonoBehaviour {
 		if (car24.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car23") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car23") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 
 
@@ -557,7 +556,7 @@ public class selectcar : MonoBehaviour {
 		if (car25.activeInHierarchy)
 		{
 			
-			if (Prefs.GetInt ("car24") == 1 || Prefs.GetInt ("car25") == 1)
+			if (PlayerPrefs.GetInt ("car24") == 1 || PlayerPrefs.GetInt ("car25") == 1)
 			{
 	
 
@@ -580,7 +579,7 @@ public class selectcar : MonoBehaviour {
 
 		// On these two device models, focus moves back to sl so a remote without touch input still
 		// has a selected button after a purchase.
-		if (UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTB") || UnityEngine.Plugin.SystemInfo.deviceModel.Equals("Amazon AFTM"))
+		if (SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))
 		{
 			UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject (sl);
 
