@@ -20,7 +20,3 @@ public class Rank1 : MonoBehaviour
 	}
 	
 }
-
-internal class Spare
-{
-}
