@@ -1,25 +1,7 @@
-// Stand-in for the UnityScript runtime (Boo.Lang.Runtime and UnityScript.Lang) that the two scripts
-// of 002_part were compiled against: a string concatenation, a coercion, and UnityScript's growable
-// Array.
-using System;
+// Stand-in for the UnityScript runtime (UnityScript.Lang) that the showroom car's script was compiled
+// against: UnityScript's growable Array and its enumeration.
 using System.Collections;
 using System.Collections.Generic;
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		public static string op_Addition(string lhs, object rhs)
-		{
-			return lhs + rhs;
-		}
-
-		public static object Coerce(object value, Type toType)
-		{
-			return toType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, toType);
-		}
-	}
-}
 
 namespace UnityScript.Lang
 {

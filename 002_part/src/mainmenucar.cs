@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 using Array = UnityScript.Lang.Array;
@@ -110,13 +109,12 @@ public class mainmenucar : MonoBehaviour
 
 	public virtual void GetWaypoints()
 	{
-		Array potentialWaypoints = (Array)(System.Array)waypointContainer.GetComponentsInChildren(typeof(Transform));
+		Array potentialWaypoints = (Array)waypointContainer.GetComponentsInChildren(typeof(Transform));
 		waypoints = new Array();
 		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(potentialWaypoints);
 		while (enumerator.MoveNext())
 		{
-			object current = enumerator.Current;
-			Transform potentialWaypoint = (Transform)((current is Transform) ? current : RuntimeServices.Coerce(current, typeof(Transform)));
+			Transform potentialWaypoint = (Transform)enumerator.Current;
 			// The container's own transform is returned too and is skipped.
 			if (potentialWaypoint != waypointContainer.transform)
 			{
@@ -128,8 +126,7 @@ public class mainmenucar : MonoBehaviour
 
 	public virtual void NavigateTowardsWaypoint()
 	{
-		object entry = waypoints[currentWaypoint];
-		Transform target = (Transform)((entry is Transform) ? entry : RuntimeServices.Coerce(entry, typeof(Transform)));
+		Transform target = (Transform)waypoints[currentWaypoint];
 		Vector3 targetPosition = new Vector3(target.position.x, transform.position.y, target.position.z);
 		Vector3 relativeWaypointPosition = transform.InverseTransformPoint(targetPosition);
 		// Sine of the angle to the marker, taken at the car's height: 10 right and 10 ahead gives

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -28,13 +27,13 @@ public class swipe : MonoBehaviour
 		time1 += Time.deltaTime;
 		if (time1 < starttime)
 		{
-			player.transform.Rotate(0f, (float)swr * Time.deltaTime, 0f, Space.Self);
-			Debug.Log(RuntimeServices.op_Addition("Time Elapsed: ", time1));
+			player.transform.Rotate(0f, swr * Time.deltaTime, 0f, Space.Self);
+			Debug.Log("Time Elapsed: " + time1);
 		}
 		if (time1 < righttime)
 		{
-			player.transform.Rotate(0f, (float)(-swr) * Time.deltaTime, 0f, Space.Self);
-			Debug.Log(RuntimeServices.op_Addition("Time Elapsed: ", time1));
+			player.transform.Rotate(0f, -swr * Time.deltaTime, 0f, Space.Self);
+			Debug.Log("Time Elapsed: " + time1);
 		}
 		Touch[] touches = Input.touches;
 		int index = 0;
@@ -55,19 +54,19 @@ public class swipe : MonoBehaviour
 				// follow-on turn.
 				if (fp.x - lp.x > 80f)
 				{
-					player.transform.Rotate(0f, (float)speed * Time.deltaTime, 0f, Space.Self);
+					player.transform.Rotate(0f, speed * Time.deltaTime, 0f, Space.Self);
 					starttime = 5f;
 					righttime = 0f;
 					time1 = 0f;
-					Debug.Log(RuntimeServices.op_Addition("Start Time :", starttime));
+					Debug.Log("Start Time :" + starttime);
 				}
 				else if (fp.x - lp.x < -80f)
 				{
-					player.transform.Rotate(0f, (float)(-speed) * Time.deltaTime, 0f, Space.Self);
+					player.transform.Rotate(0f, -speed * Time.deltaTime, 0f, Space.Self);
 					righttime = 5f;
 					starttime = 0f;
 					time1 = 0f;
-					Debug.Log(RuntimeServices.op_Addition("Start Time :", starttime));
+					Debug.Log("Start Time :" + starttime);
 				}
 			}
 			index++;
