@@ -68,8 +68,7 @@ public class LapSystem : MonoBehaviour
 			ai1.SetActive(false);
 			ai2.SetActive(false);
 			// Needs an object named Car with a VehicleGUI, or this throws.
-			VehicleGUI game = GameObject.Find("Car").GetComponent<VehicleGUI>();
-			game.enabled = false;
+			GameObject.Find("Car").GetComponent<VehicleGUI>().enabled = false;
 			Time.timeScale = 0;
 
 		} 

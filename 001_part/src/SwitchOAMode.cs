@@ -13,9 +13,9 @@ public class SwitchOAMode : MonoBehaviour {
 		// check if the collider is the CPU racsar.
 		if (other.gameObject.transform.root.gameObject.tag == tagName)
 		{
-			AIDriverController aiDrivce = other.gameObject.transform.root.gameObject.GetComponentInChildren<AIDriverController>();
-			if(aiDrivce != null){
-				aiDrivce.SwitchOaMode (switchUseOaTo);
+			AIDriverController aiDriverController = other.gameObject.transform.root.gameObject.GetComponentInChildren<AIDriverController>();
+			if(aiDriverController != null){
+				aiDriverController.SwitchOaMode (switchUseOaTo);
 			}
 
 		 }

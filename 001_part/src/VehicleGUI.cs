@@ -32,7 +32,6 @@ public class VehicleGUI : MonoBehaviour
 		thisAngle=Mathf.Clamp(thisAngle,-180,90);
 		
 		//GUI Printing
-		GUI.color=new Color(1f,1f,1f,0.5f);
 		GUI.color=Color.white;
 		if(SystemInfo.deviceModel.Equals("Amazon AFTB") || SystemInfo.deviceModel.Equals("Amazon AFTM"))  //for Speedo Meter in LQ Android device 
 		{

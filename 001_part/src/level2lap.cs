@@ -71,8 +71,7 @@ public class level2lap : MonoBehaviour
 		pause.SetActive(false);
 		ai1.SetActive(false);
 		ai2.SetActive(false);
-		VehicleGUI vg=GameObject.Find("Car").GetComponent<VehicleGUI>();
-		vg.enabled=false;
+		GameObject.Find("Car").GetComponent<VehicleGUI>().enabled=false;
 		Time.timeScale=0;
 		}
 		if (Input.GetKeyDown(KeyCode.JoystickButton1))

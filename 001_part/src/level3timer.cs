@@ -98,23 +98,14 @@ public class level3timer : MonoBehaviour {
 		
 		// Each name must match an active object in the scene for Find to see it. A miss throws
 		// here, which ends the coroutine and leaves the remaining cars idle.
-		VehicleControl vc2 = GameObject.Find("Car").GetComponent<VehicleControl>();
-			 vc2.go = true;
-			 AIDriver ai1 = GameObject.Find("Sun Black").GetComponent<AIDriver>();
-			 ai1.enabled = true;
-			 AIRespawn ai5 = GameObject.Find("Sun Black").GetComponent<AIRespawn>();
-			 ai5.enabled = true;
-			 AIDriver ai2 = GameObject.Find("Vice Red").GetComponent<AIDriver>();
-			 ai2.enabled = true;
-			 AIRespawn ai6 = GameObject.Find("Vice Red").GetComponent<AIRespawn>();
-			 ai6.enabled = true;
-			 AIDriver ai3 = GameObject.Find("Ai Blue").GetComponent<AIDriver>();
-			 ai3.enabled = true;
-			 AIRespawn ai7 = GameObject.Find("Ai Blue").GetComponent<AIRespawn>();
-			 ai7.enabled = true;
-			 AIDriver ai4 = GameObject.Find("Tsunami Green").GetComponent<AIDriver>();
-			 ai4.enabled = true;
-			 AIRespawn ai8 = GameObject.Find("Tsunami Green").GetComponent<AIRespawn>();
-			 ai8.enabled = true;
+		GameObject.Find("Car").GetComponent<VehicleControl>().go = true;
+		GameObject.Find("Sun Black").GetComponent<AIDriver>().enabled = true;
+		GameObject.Find("Sun Black").GetComponent<AIRespawn>().enabled = true;
+		GameObject.Find("Vice Red").GetComponent<AIDriver>().enabled = true;
+		GameObject.Find("Vice Red").GetComponent<AIRespawn>().enabled = true;
+		GameObject.Find("Ai Blue").GetComponent<AIDriver>().enabled = true;
+		GameObject.Find("Ai Blue").GetComponent<AIRespawn>().enabled = true;
+		GameObject.Find("Tsunami Green").GetComponent<AIDriver>().enabled = true;
+		GameObject.Find("Tsunami Green").GetComponent<AIRespawn>().enabled = true;
 	}
 }

@@ -97,23 +97,14 @@ public class level4timer : MonoBehaviour {
 		text.SetActiveRecursively(false);
 		// Each name must match an active object in the scene for Find to see it. A miss throws
 		// here, which ends the coroutine and leaves the remaining cars idle.
-		VehicleControl player1 = GameObject.Find("Car").GetComponent<VehicleControl>();
-			 player1.go = true;
-			 AIDriver ai2 = GameObject.Find("Vice White").GetComponent<AIDriver>();
-			 ai2.enabled = true;
-			 AIRespawn ai5 = GameObject.Find("Vice White").GetComponent<AIRespawn>();
-			 ai5.enabled = true;
-			 AIDriver ai1 = GameObject.Find("GT USA").GetComponent<AIDriver>();
-			 ai1.enabled = true;
-			 AIRespawn ai6 = GameObject.Find("GT USA").GetComponent<AIRespawn>();
-			 ai6.enabled = true;
-			 AIDriver ai3 = GameObject.Find("Red Bullet").GetComponent<AIDriver>();
-			 ai3.enabled = true;
-			 AIRespawn ai7 = GameObject.Find("Red Bullet").GetComponent<AIRespawn>();
-			 ai7.enabled = true;
-			 AIDriver ai4 = GameObject.Find("Tsunami Orange").GetComponent<AIDriver>();
-			 ai4.enabled = true;
-			 AIRespawn ai8 = GameObject.Find("Tsunami Orange").GetComponent<AIRespawn>();
-			 ai8.enabled = true;
+		GameObject.Find("Car").GetComponent<VehicleControl>().go = true;
+		GameObject.Find("Vice White").GetComponent<AIDriver>().enabled = true;
+		GameObject.Find("Vice White").GetComponent<AIRespawn>().enabled = true;
+		GameObject.Find("GT USA").GetComponent<AIDriver>().enabled = true;
+		GameObject.Find("GT USA").GetComponent<AIRespawn>().enabled = true;
+		GameObject.Find("Red Bullet").GetComponent<AIDriver>().enabled = true;
+		GameObject.Find("Red Bullet").GetComponent<AIRespawn>().enabled = true;
+		GameObject.Find("Tsunami Orange").GetComponent<AIDriver>().enabled = true;
+		GameObject.Find("Tsunami Orange").GetComponent<AIRespawn>().enabled = true;
 	}
 }
