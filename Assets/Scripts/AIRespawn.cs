@@ -12,11 +12,11 @@ public class AIRespawn : MonoBehaviour {
 		// A roll between 175 and 180 degrees counts as upside down; it is levelled 3 s later.
 		if(transform.rotation.eulerAngles.z>175 && transform.rotation.eulerAngles.z<180 && !righting)
 		{
-			StartCoroutine(ruko());
+			StartCoroutine(levelRollAfterDelay());
 		}
 	}
 
-	IEnumerator ruko()
+	IEnumerator levelRollAfterDelay()
 	{
 		righting = true;
 		yield return new WaitForSeconds (3.0f);

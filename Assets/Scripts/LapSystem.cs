@@ -45,7 +45,7 @@ public class LapSystem : MonoBehaviour
 		if(transform.rotation.eulerAngles.z > 175.0)
 		{
 			if(transform.rotation.eulerAngles.z < 180.0 && !righting)
-			StartCoroutine (ruko());
+			StartCoroutine (levelRollAfterDelay());
 		}
 		// setCheckpoint clears flags 2 and 3, so this holds only after passing checkpoint 1, then
 		// 2 and 3.
@@ -112,7 +112,7 @@ public class LapSystem : MonoBehaviour
 	/// <summary>
 	/// After 3 seconds, zero only the roll, keeping pitch and heading.
 	/// </summary>
-	IEnumerator ruko()
+	IEnumerator levelRollAfterDelay()
 	{
 		righting = true;
 		yield return new WaitForSeconds(3);

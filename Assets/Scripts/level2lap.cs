@@ -45,7 +45,7 @@ public class level2lap : MonoBehaviour
 		{
 			if(transform.rotation.eulerAngles.z <180 && !righting)
 			{
-				StartCoroutine(ruko());
+				StartCoroutine(levelRollAfterDelay());
 				
 			}
 		}
@@ -111,7 +111,7 @@ public class level2lap : MonoBehaviour
 	/// <summary>
 	/// Levels the roll three scaled seconds later, so it never finishes while timeScale is 0.
 	/// </summary>
-	IEnumerator ruko()
+	IEnumerator levelRollAfterDelay()
 	{
 	righting = true;
 	yield return new WaitForSeconds(3.0f);

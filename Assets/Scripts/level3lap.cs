@@ -42,7 +42,7 @@ public class level3lap : MonoBehaviour
 		{
 			if(transform.rotation.eulerAngles.z <180 && !righting)
 			{
-				StartCoroutine(ruko());
+				StartCoroutine(levelRollAfterDelay());
 				
 			}
 		}
@@ -105,7 +105,7 @@ public class level3lap : MonoBehaviour
 	/// <summary>
 	/// Levels the roll three scaled seconds later, so it never finishes while timeScale is 0.
 	/// </summary>
-	IEnumerator ruko()
+	IEnumerator levelRollAfterDelay()
 	{
 	righting = true;
 	yield return new WaitForSeconds(3.0f);

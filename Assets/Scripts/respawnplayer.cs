@@ -17,7 +17,7 @@ public class respawnplayer : MonoBehaviour {
 		// A roll between 175 and 180 degrees counts as upside down.
 		if(transform.rotation.eulerAngles.z>175 && transform.rotation.eulerAngles.z<180 && !righting)
 		{
-			StartCoroutine(ruko());
+			StartCoroutine(levelRollAfterDelay());
 	    }
 	}
 	void OnGUI(){
@@ -28,7 +28,7 @@ public class respawnplayer : MonoBehaviour {
 			transform.rotation = Quaternion.Euler (rotationVector);
 		}
 	}
-	IEnumerator ruko()
+	IEnumerator levelRollAfterDelay()
 	{
 		righting = true;
 		yield return new WaitForSeconds (3.0f);
